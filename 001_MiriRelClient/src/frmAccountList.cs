@@ -1,0 +1,14 @@
+using System;
+using System.Windows.Forms;
+using MiriRel.Model;
+
+namespace MiriRel.Client
+{
+    // SKELETON: to be replaced by the real form
+    public class frmAccountList : Form
+    {
+        public frmAccountList(HotelModel hm, AccountModel am)
+        {
+        }
+    }
+}
