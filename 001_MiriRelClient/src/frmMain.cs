@@ -564,14 +564,14 @@ namespace MiriRel.Client
         /// </summary>
         private void tsmiIntoNormal_Click(object sender, EventArgs e)
         {
-            showHotelIntoForm("normal"); 
+            showHotelIntoForm("普客"); 
         }
         /// <summary>
         /// 会员入住
         /// </summary>
         private void tsmiIntoMember_Click(object sender, EventArgs e)
         {
-            showHotelIntoForm("member");
+            showHotelIntoForm("会员");
         }
         /// <summary>
         /// 入住列表
