@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using MiriRel.Model;
 using MiriRel.BLL;
@@ -65,6 +66,10 @@ namespace MiriRel.Client
                 return;
             }
             this.Hide();
+            foreach (frmMain form in Application.OpenForms.OfType<frmMain>().ToList())
+            {
+                form.Dispose();     //注销后隐藏的主窗口
+            }
             new frmMain(model).Show();
         }
 

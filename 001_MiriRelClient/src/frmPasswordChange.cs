@@ -71,7 +71,7 @@ namespace MiriRel.Client
             {
                 accountBLL.Update(currentAccountModel);
                 MessageBox.Show("密码修改成功！");
-                this.Hide();
+                this.Close();
             }
             catch (Exception ex)
             {
