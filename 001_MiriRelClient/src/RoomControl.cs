@@ -151,8 +151,8 @@ namespace MiriRel.Client
                     if (this.currentAccount.Type == "酒店前台")
                     {
                         this.cmsEmpty.Items.Remove(cmsEmpty.Items["toolStripMenuItem1"]);
-                        this.cmsEmpty.Items.Remove(cmsEmpty.Items["编辑toolStripMenuItem"]);
-                        this.cmsEmpty.Items.Remove(cmsEmpty.Items["删除toolStripMenuItem"]);
+                        this.cmsEmpty.Items.Remove(cmsEmpty.Items["编辑ToolStripMenuItem"]);
+                        this.cmsEmpty.Items.Remove(cmsEmpty.Items["删除ToolStripMenuItem"]);
                     };
                     this.ContextMenuStrip = cmsEmpty;
                     break;
@@ -265,6 +265,7 @@ namespace MiriRel.Client
                 roomBLL.Delete(currentModel.id);
                 if (this.owner != null && this.owner is frmMain)
                 {
+                    (this.owner as frmMain).roomNum = "";
                     (this.owner as frmMain).showRoom();
                 }
                 setParentFormStatus();
