@@ -113,7 +113,7 @@ namespace MiriRel.Client
                 model.Address=address;
                 memberBLL.Add(model);
                 MessageBox.Show("注册会员成功！网站登陆密码默认为手机号码后6位！");
-                this.Hide();
+                this.Close();
 
             }
             catch (Exception ex)
