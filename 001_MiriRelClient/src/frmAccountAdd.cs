@@ -108,7 +108,7 @@ namespace MiriRel.Client
             {
                 accountBLL.Add(am);
                 MessageBox.Show("帐号添加成功！");
-                this.Hide();
+                this.Close();
             }
             catch (Exception ex)
             {

@@ -93,7 +93,7 @@ namespace MiriRel.Client
             {
                 accountBLL.Add(hotelAccount);
                 MessageBox.Show("帐号添加成功！");
-                this.Hide();
+                this.Close();
             }
             catch (Exception ex)
             {

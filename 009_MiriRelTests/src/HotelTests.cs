@@ -248,6 +248,7 @@ namespace MiriRel.Tests
             Ui.Set(f, "txtAccount", manager);
             Ui.Get<ComboBox>(f, "cbAccountType").SelectedItem = "酒店管理员";
             Assert.Equal(new[] { "帐号添加成功！" }, Ui.Click(f, "btnAccountAdd_Click"));
+            Assert.True(f.IsDisposed);   // closed, not hidden: a hidden dialog leaves frmMain disabled under Mono
             AccountModel added = new AccountBLL().GetModel(manager, DESEncrypt.MD5("a1"));
             Assert.Equal(new object[] { Hotel.Id, "酒店管理员", "解锁" }, new object[] { added.Hid, added.Type, added.Lock });
 
@@ -259,7 +260,13 @@ namespace MiriRel.Tests
             Ui.Set(n, "txtPassword", "b1");
             Ui.Set(n, "txtPassword1", "b1");
             Assert.Equal(new[] { "帐号添加成功！" }, Ui.Click(n, "btnSave_Click"));
+            Assert.True(n.IsDisposed);
             Assert.Equal("酒店前台", new AccountBLL().GetModel(desk, DESEncrypt.MD5("b1")).Type);
+            n = new frmAccountAddNormal(Hotel, added);
+            Ui.Set(n, "txtAccount", desk);
+            Ui.Get<ComboBox>(n, "cbAccountType").SelectedItem = "酒店前台";
+            Ui.Set(n, "txtPassword", "b2");
+            Ui.Set(n, "txtPassword1", "b2");
             Assert.Equal(new[] { "此帐号已存在！" }, Ui.Click(n, "btnSave_Click"));
         }
 
