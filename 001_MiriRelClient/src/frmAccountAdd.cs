@@ -85,7 +85,7 @@ namespace MiriRel.Client
                 accountBLL = new AccountBLL();
             }
             //检查帐号是否已经存在
-            if (accountBLL.Exists(currentHotelModel.Id, account))
+            if (accountBLL.Exists(hid, account))
             {
                 MessageBox.Show("此帐号已存在！");
                 return;

@@ -43,9 +43,9 @@ namespace MiriRel.Tests
             Assert.Equal(1, dv.SelectedRows.Count);
         }
 
-        private AccountModel AddAccount(string type)
+        private static AccountModel AddAccount(string type, int hid)
         {
-            AccountModel am = new AccountModel { Hid = Hotel.Id, Account = NewName("u"), Password = DESEncrypt.MD5("pw"), Type = type, Lock = "解锁" };
+            AccountModel am = new AccountModel { Hid = hid, Account = NewName("u"), Password = DESEncrypt.MD5("pw"), Type = type, Lock = "解锁" };
             new AccountBLL().Add(am);
             return new AccountBLL().GetModel(am.Account, am.Password);
         }
@@ -202,7 +202,7 @@ namespace MiriRel.Tests
         [Fact]
         public void AccountListLocksUnlocksAndDeletesButNeverTheOwnAccount()
         {
-            AccountModel desk = AddAccount("酒店前台");
+            AccountModel desk = AddAccount("酒店前台", Hotel.Id);
             frmAccountList f = new frmAccountList(Hotel, Admin);
             DataGridView dv = Ui.Get<DataGridView>(f, "dvAccount");
             Assert.Equal(2, dv.Rows.Count);
@@ -233,12 +233,15 @@ namespace MiriRel.Tests
         [Fact]
         public void AccountAddFormsShowTheirMessagesAndAddAccounts()
         {
+            // the account goes to the hotel picked by search, not to the current one
+            HotelModel other = AddHotel();
+            AccountModel taken = AddAccount("酒店前台", other.Id);
             frmAccountAdd f = new frmAccountAdd(Hotel, Admin);
-            Ui.Set(f, "txtHotelName", Hotel.Name);
+            Ui.Set(f, "txtHotelName", other.Name);
             Ui.Click(f, "btnSearch_Click");
-            Select(Ui.Get<DataGridView>(f, "dvHotel"), "id", Hotel.Id);
+            Select(Ui.Get<DataGridView>(f, "dvHotel"), "id", other.Id);
             Assert.Equal(new[] { "登陆帐号不能为空！" }, Ui.Click(f, "btnAccountAdd_Click"));
-            Ui.Set(f, "txtAccount", Admin.Account);
+            Ui.Set(f, "txtAccount", taken.Account);
             Ui.Set(f, "txtPassword", "a1");
             Ui.Set(f, "txtPassword1", "a2");
             Assert.Equal(new[] { "两次输入的密码不一致！" }, Ui.Click(f, "btnAccountAdd_Click"));
@@ -250,9 +253,9 @@ namespace MiriRel.Tests
             Assert.Equal(new[] { "帐号添加成功！" }, Ui.Click(f, "btnAccountAdd_Click"));
             Assert.True(f.IsDisposed);   // closed, not hidden: a hidden dialog leaves frmMain disabled under Mono
             AccountModel added = new AccountBLL().GetModel(manager, DESEncrypt.MD5("a1"));
-            Assert.Equal(new object[] { Hotel.Id, "酒店管理员", "解锁" }, new object[] { added.Hid, added.Type, added.Lock });
+            Assert.Equal(new object[] { other.Id, "酒店管理员", "解锁" }, new object[] { added.Hid, added.Type, added.Lock });
 
-            frmAccountAddNormal n = new frmAccountAddNormal(Hotel, added);
+            frmAccountAddNormal n = new frmAccountAddNormal(Hotel, AddAccount("酒店管理员", Hotel.Id));
             string desk = NewName("d");
             Ui.Set(n, "txtAccount", desk);
             Assert.Equal(new[] { "请选择管理员类型！" }, Ui.Click(n, "btnSave_Click"));
@@ -296,7 +299,7 @@ namespace MiriRel.Tests
             }
 
 
-            TabControl tabs = Ui.Get<TabControl>(new frmDictionary(Hotel, AddAccount("酒店管理员")), "tabControl1");
+            TabControl tabs = Ui.Get<TabControl>(new frmDictionary(Hotel, AddAccount("酒店管理员", Hotel.Id)), "tabControl1");
             Assert.Equal(1, tabs.TabPages.Count);
             Assert.Equal("房间类型", tabs.TabPages[0].Text);
         }
