@@ -85,7 +85,7 @@ namespace MiriRel.Client
                 accountBLL = new AccountBLL();
             }
             //检查帐号是否已经存在
-            if (accountBLL.Exists(currentHotelModel.Id, account))
+            if (accountBLL.Exists(hid, account))
             {
                 MessageBox.Show("此帐号已存在！");
                 return;
@@ -108,7 +108,7 @@ namespace MiriRel.Client
             {
                 accountBLL.Add(am);
                 MessageBox.Show("帐号添加成功！");
-                this.Hide();
+                this.Close();
             }
             catch (Exception ex)
             {
