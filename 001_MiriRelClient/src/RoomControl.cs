@@ -396,7 +396,7 @@ namespace MiriRel.Client
                 frmHotelIntoAdd frm = new frmHotelIntoAdd(currentHotel, currentAccount, this, "普客");
                 frm.ShowDialog(this.owner);
             }
-            if (currentModel.status == "入住")
+            else if (currentModel.status == "入住")
             {
                 frmHotelIntoEdit frm = new frmHotelIntoEdit(currentHotel, currentAccount, this);
                 frm.ShowDialog(this.owner);

@@ -238,7 +238,7 @@ namespace MiriRel.Client
                 model.Hid = this.currentHotelModel.Id;
                 model.Sex = sex;
                 model.Age = age;
-                model.Password = MiriRel.DBHelper.DESEncrypt.MD5(phone.Substring(4));
+                model.Password = MiriRel.DBHelper.DESEncrypt.MD5(phone.Substring(Math.Max(0, phone.Length - 6)));
                 model.Type = memberType;
                 model.Source = source;
                 memberBLL.Add(model);
