@@ -382,7 +382,7 @@ namespace MiriRel.Client
                 }
                 MessageBox.Show("入住成功！");
                 refreshMain();
-                this.Hide();
+                this.DialogResult = DialogResult.OK;
             }
             catch (Exception ex)
             {

@@ -170,7 +170,7 @@ namespace MiriRel.Client
                 hotelIntoBLL.Update(currentHotelIntoModel);
                 MessageBox.Show("修改入住信息成功！");
                 currentRoomControl.loadInfo();
-                this.Hide();
+                this.DialogResult = DialogResult.OK;
             }
             catch (Exception ex)
             {

@@ -68,7 +68,7 @@ namespace MiriRel.Client
                 memberBLL.Update(currentMember);
                 moneyRecordBLL.Add(mrm);
                 MessageBox.Show("会员充值成功！");
-                this.Hide();
+                this.DialogResult = DialogResult.OK;
                 if (Owner is frmMemberList)
                 {
                     (Owner as frmMemberList).bindData();

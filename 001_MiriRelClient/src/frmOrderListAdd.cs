@@ -123,7 +123,7 @@ namespace MiriRel.Client
             {
                 //加载房间信息
                 currentRoomControl.loadInfo();
-                this.Hide();
+                this.DialogResult = DialogResult.OK;
             }
         }
 

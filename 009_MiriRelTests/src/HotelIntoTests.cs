@@ -71,7 +71,7 @@ namespace MiriRel.Tests
             cb.SelectedIndex = cb.Items.IndexOf(payType);
         }
 
-        /// <summary>Runs a handler that opens check-in/stay dialogs; each dialog is given to <paramref name="handle"/> and then closed.</summary>
+        /// <summary>Runs a handler that opens check-in/stay/reservation dialogs; each dialog is given to <paramref name="handle"/> and then closed.</summary>
         private static List<Form> WithDialogs(Action run, Action<Form> handle)
         {
             List<Form> seen = new List<Form>();
@@ -83,7 +83,7 @@ namespace MiriRel.Tests
                 busy = true;
                 foreach (Form f in new List<Form>(OpenForms()))
                 {
-                    if ((f is frmHotelIntoAdd || f is frmHotelIntoEdit) && f.Visible && !seen.Contains(f))
+                    if ((f is frmHotelIntoAdd || f is frmHotelIntoEdit || f is frmOrderListAdd) && f.Visible && !seen.Contains(f))
                     {
                         seen.Add(f);
                         handle(f);
@@ -232,6 +232,7 @@ namespace MiriRel.Tests
         {
             RoomModel room = NewRoom();
             frmMain main = NewMain();
+            main.Show();
             RoomControl rc = main.GetRoomControl(room.num);
             string id = NewIDNumber();
             List<string> shown = null;
@@ -248,10 +249,12 @@ namespace MiriRel.Tests
             Assert.IsType<frmHotelIntoAdd>(opened[0]);
             Assert.Equal("入住", roomBLL.GetModel(room.id).status);
             Assert.Equal(id, intoBLL.GetLastModel(Hotel.Id, room.num).Mid);
+            Assert.True(main.Enabled);   // the dialog ended so that its owner works again
 
             opened = WithDialogs(() => Ui.Click(rc, "RoomControl_DoubleClick"), f => { });
             Assert.Single(opened);
             Assert.IsType<frmHotelIntoEdit>(opened[0]);
+            main.Hide();
             main.Dispose();
         }
 
@@ -361,14 +364,20 @@ namespace MiriRel.Tests
         {
             RoomModel room = NewRoom();
             frmMain main = NewMain();
+            main.Show();
             RoomControl rc = main.GetRoomControl(room.num);
-            frmOrderListAdd f = new frmOrderListAdd(Admin, Hotel, rc);
-            TabControl tabs = Ui.Get<TabControl>(f, "tabMain");
-            tabs.SelectedTab = tabs.TabPages[1];
             string id = NewIDNumber();
             string phone = "136" + id.Substring(10, 8);
-            FillGuest(f, id, phone);
-            Assert.Equal(new[] { "添加预订房间操作成功！" }, Ui.Click(f, "btnSave_Click"));
+            List<string> shown = null;
+            WithDialogs(() => shown = Ui.Click(rc, "房间预订ToolStripMenuItem_Click"), f =>
+            {
+                TabControl tabs = Ui.Get<TabControl>(f, "tabMain");
+                tabs.SelectedTab = tabs.TabPages[1];
+                FillGuest(f, id, phone);
+                Save(f);
+            });
+            Assert.Equal(new[] { "添加预订房间操作成功！" }, shown);
+            Assert.True(main.Enabled);
             MemberModel guest = memberBLL.GetModel(Hotel.Id, id);
             Assert.Equal(DESEncrypt.MD5(phone.Substring(5)), guest.Password);
             OrderListModel order = orderBLL.GetLastModel(room.num);
@@ -379,6 +388,7 @@ namespace MiriRel.Tests
             Assert.Equal("有1个订单未处理", Ui.Get<LinkLabel>(main, "linkOrder").Text);
             Assert.Equal("预订", rc.CurrentRoomModel.status);
             Assert.Equal(phone + guest.Name, Ui.Get<Label>(rc, "labMember").Text);
+            main.Hide();
             main.Dispose();
         }
 
