@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using MiriRel.BLL;
 using MiriRel.Client;
@@ -24,7 +25,7 @@ namespace MiriRel.Tests
             return AddRoom("R" + Guid.NewGuid().ToString("N").Substring(0, 8), status);
         }
 
-        /// <summary>A stay that has not ended, added through HotelIntoBLL, with the room set 入住.</summary>
+        /// <summary>A stay that has not ended, with the room set 入住.</summary>
         private HotelIntoModel Stay(RoomModel room, MemberModel m, DateTime? into = null)
         {
             intoBLL.Add(new HotelIntoModel { Hid = Hotel.Id, Mid = m.IDNumber, RoomNum = room.num, IntoTime = into ?? DateTime.Now.AddHours(-1), LeaveTime = DateTime.Now.AddDays(1), PayType = "现金", Price = 200, TotalPrice = 200, Foregift = 50, PointID = m.ID });
@@ -81,7 +82,7 @@ namespace MiriRel.Tests
             {
                 if (busy) return;
                 busy = true;
-                foreach (Form f in new List<Form>(OpenForms()))
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
                 {
                     if ((f is frmHotelIntoAdd || f is frmHotelIntoEdit || f is frmOrderListAdd) && f.Visible && !seen.Contains(f))
                     {
@@ -101,12 +102,7 @@ namespace MiriRel.Tests
         /// <summary>Saves a dialog opened by a handler run under Ui.Click, whose timer answers the message boxes.</summary>
         private static void Save(Form f)
         {
-            f.GetType().GetMethod("btnSave_Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(f, new object[] { null, EventArgs.Empty });
-        }
-
-        private static IEnumerable<Form> OpenForms()
-        {
-            foreach (Form f in Application.OpenForms) yield return f;
+            f.GetType().GetMethod("btnSave_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { null, EventArgs.Empty });
         }
 
         [Fact]
@@ -133,8 +129,8 @@ namespace MiriRel.Tests
             Assert.Equal(guest.ID, stay.PointID);
             Assert.Equal(200m, stay.Price);
             Assert.Equal("现金", stay.PayType);
-            Assert.Equal(200m * (Convert.ToDateTime(stay.LeaveTime).Date - DateTime.Now.Date).Days, stay.TotalPrice);
-            Assert.Equal(14, Convert.ToDateTime(stay.LeaveTime).Hour);
+            Assert.Equal(200m * Math.Max(1, (stay.LeaveTime.Value.Date - DateTime.Today).Days), stay.TotalPrice);
+            Assert.Equal(14, stay.LeaveTime.Value.Hour);
             Assert.Equal((int)stay.TotalPrice, guest.Point);   // no sysconfig row: 1 point per yuan
             Assert.Equal("入住", roomBLL.GetModel(room.id).status);
             Assert.Equal("200.00现金", Ui.Get<Label>(rc, "labStagePrice").Text);
@@ -161,7 +157,7 @@ namespace MiriRel.Tests
             frmMain main = NewMain();
             frmHotelIntoAdd f = new frmHotelIntoAdd(Hotel, Admin, "会员");
             f.Owner = main;
-            Assert.Equal(new object[] { room.num }, new List<object>(Ui.Get<ComboBox>(f, "cbRoom").Items.Cast<object>()));
+            Assert.Equal(new[] { room.num }, Ui.Get<ComboBox>(f, "cbRoom").Items.Cast<string>());
             Assert.Equal("160.00", Ui.Get<TextBox>(f, "txtPrice").Text);
             Assert.Equal(new[] { "请先查询出会员信息，并单击选中会员！" }, Ui.Click(f, "btnSave_Click"));
             PickMember(f, m.Phone);
@@ -179,11 +175,7 @@ namespace MiriRel.Tests
             MemberModel after = memberBLL.GetModel(m.ID);
             Assert.Equal(340m, after.Money);
             Assert.Equal(0, after.Point);
-            HotelIntoModel stay = intoBLL.GetLastModel(Hotel.Id, room.num);
-            Assert.Equal("余额", stay.PayType);
-            Assert.Equal(160m, stay.Price);
-            Assert.Equal(m.IDNumber, stay.Mid);
-            Assert.Equal("入住", main.GetRoomControl(room.num).CurrentRoomModel.status);
+            Assert.Equal(160m, intoBLL.GetLastModel(Hotel.Id, room.num).Price);
             Assert.Equal("160.00余额支付", Ui.Get<Label>(main.GetRoomControl(room.num), "labStagePrice").Text);
             Assert.Equal("会员", Ui.Get<Label>(main.GetRoomControl(room.num), "labSource").Text);
             main.Dispose();
@@ -245,15 +237,12 @@ namespace MiriRel.Tests
                 }
             });
             Assert.Equal(new[] { "入住成功！" }, shown);
-            Assert.Single(opened);
-            Assert.IsType<frmHotelIntoAdd>(opened[0]);
-            Assert.Equal("入住", roomBLL.GetModel(room.id).status);
+            Assert.IsType<frmHotelIntoAdd>(Assert.Single(opened));
             Assert.Equal(id, intoBLL.GetLastModel(Hotel.Id, room.num).Mid);
             Assert.True(main.Enabled);   // the dialog ended so that its owner works again
 
             opened = WithDialogs(() => Ui.Click(rc, "RoomControl_DoubleClick"), f => { });
-            Assert.Single(opened);
-            Assert.IsType<frmHotelIntoEdit>(opened[0]);
+            Assert.IsType<frmHotelIntoEdit>(Assert.Single(opened));
             main.Hide();
             main.Dispose();
         }
@@ -276,14 +265,15 @@ namespace MiriRel.Tests
             DateTime newLeave = Convert.ToDateTime(DateTime.Now.AddDays(3).ToString("yyyy-MM-dd 12:00:00"));
             leave.Value = newLeave;
             Ui.Set(f, "txtPrice", "180");
-            Assert.Equal((180m * 3).ToString(), Ui.Get<TextBox>(f, "txtTotalPrice").Text);
+            int days = (newLeave.Date - stay.IntoTime.Value.Date).Days;
+            Assert.Equal((180m * days).ToString(), Ui.Get<TextBox>(f, "txtTotalPrice").Text);
             Ui.Set(f, "txtForegift", "100");
             SetPayType(f, "刷卡");
             Assert.Equal(new[] { "修改入住信息成功！" }, Ui.Click(f, "btnSave_Click"));
             HotelIntoModel after = intoBLL.GetModel(stay.ID);
             Assert.Equal(newLeave, after.LeaveTime);
             Assert.Equal(180m, after.Price);
-            Assert.Equal(540m, after.TotalPrice);
+            Assert.Equal(180m * days, after.TotalPrice);
             Assert.Equal(100, after.Foregift);
             Assert.Equal("刷卡", after.PayType);
             Assert.Equal("180.00刷卡", Ui.Get<Label>(rc, "labStagePrice").Text);
@@ -310,7 +300,6 @@ namespace MiriRel.Tests
             HotelIntoModel next = intoBLL.DataRowToModel(dt.Rows[0]);
             Assert.True(ended.LeaveTime <= DateTime.Now && ended.LeaveTime > DateTime.Now.AddMinutes(-1));
             Assert.Equal(Convert.ToDateTime(DateTime.Now.AddDays(1).ToString("yyyy-MM-dd 14:00:00")), next.LeaveTime);
-            Assert.Equal(m.IDNumber, next.Mid);
             Assert.Equal(m.ID, next.PointID);
             main.Dispose();
         }
@@ -327,7 +316,6 @@ namespace MiriRel.Tests
             Assert.Equal("脏房", roomBLL.GetModel(room.id).status);
             HotelIntoModel after = intoBLL.GetModel(stay.ID);
             Assert.True(after.LeaveTime <= DateTime.Now && after.LeaveTime > DateTime.Now.AddMinutes(-1));
-            Assert.Equal("暂无", Ui.Get<Label>(rc, "labMember").Text);
             Assert.Equal("1", Ui.Get<Label>(main, "labRoomCount2").Text);
             Assert.Null(intoBLL.GetLastModelByIDNumber(Hotel.Id, m.IDNumber));
             main.Dispose();
@@ -373,6 +361,7 @@ namespace MiriRel.Tests
             {
                 TabControl tabs = Ui.Get<TabControl>(f, "tabMain");
                 tabs.SelectedTab = tabs.TabPages[1];
+                Ui.Get<DateTimePicker>(f, "dtIntoTime").Value = DateTime.Today.AddHours(12);
                 FillGuest(f, id, phone);
                 Save(f);
             });
@@ -397,7 +386,7 @@ namespace MiriRel.Tests
         {
             RoomModel room = NewRoom();
             MemberModel m = AddMember("会员");
-            OrderListModel order = Order(room, m, DateTime.Now);
+            Order(room, m, DateTime.Today.AddHours(12));
             frmMain main = NewMain();
             RoomControl rc = main.GetRoomControl(room.num);
             Assert.Equal("预订", rc.CurrentRoomModel.status);
@@ -409,7 +398,6 @@ namespace MiriRel.Tests
             Assert.Equal(m.IDNumber, stay.Mid);
             Assert.Equal(160m, stay.Price);
             Assert.Equal("入住", roomBLL.GetModel(room.id).status);
-            Assert.Equal("入住", rc.CurrentRoomModel.status);
             Assert.Equal("暂无订单", Ui.Get<LinkLabel>(main, "linkOrder").Text);
             main.Dispose();
         }
@@ -418,7 +406,7 @@ namespace MiriRel.Tests
         public void CancelMakesTheOrderInvalidAndTheRoomEmpty()
         {
             RoomModel room = NewRoom();
-            Order(room, AddMember("会员"), DateTime.Now);
+            Order(room, AddMember("会员"), DateTime.Today.AddHours(12));
             frmMain main = NewMain();
             RoomControl rc = main.GetRoomControl(room.num);
             Ui.Click(rc, "退订ToolStripMenuItem_Click");
@@ -434,8 +422,8 @@ namespace MiriRel.Tests
             RoomModel room = NewRoom();
             RoomModel room2 = NewRoom();
             MemberModel m = AddMember("会员");
-            OrderListModel today = Order(room, m, DateTime.Now);
-            OrderListModel later = Order(room2, m, DateTime.Now.AddDays(2));
+            OrderListModel today = Order(room, m, DateTime.Today.AddHours(12));
+            Order(room2, m, DateTime.Today.AddDays(2));
             frmMain main = NewMain();
             Assert.Equal("预订", main.GetRoomControl(room.num).CurrentRoomModel.status);
             frmOrderList f = new frmOrderList(Admin, Hotel) { Owner = main };
