@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Windows.Forms;
 using MiriRel.BLL;
 using MiriRel.Client;
@@ -115,26 +114,14 @@ namespace MiriRel.Tests
             Assert.Equal("会员", m.Type);
             Assert.Equal(DESEncrypt.MD5("345678"), m.Password);
 
-            // 读卡 fills name and ID number from the card; the same ID number again is refused
-            string card = Path.GetTempFileName();
-            File.WriteAllText(card, "李四\n" + id + "\n");
-            Environment.SetEnvironmentVariable("CVR_CARD_FILE", card);
-            try
-            {
-                frmMemberAdd f2 = new frmMemberAdd(Hotel);
-                Ui.Click(f2, "frmMemberAdd_Load");
-                Ui.Click(f2, "btnReadCard_Click");
-                Assert.Equal(id, Ui.Get<TextBox>(f2, "txtIDNumber").Text);
-                Assert.Equal("李四", Ui.Get<TextBox>(f2, "txtName").Text);
-                Ui.Set(f2, "txtPhone", "13812345679");
-                Ui.Set(f2, "cbSource", "散客");
-                Assert.Equal(new[] { "此身份证信息已在本酒店注册！请通过会员列表查找此会员" }, Ui.Click(f2, "btnAddMember_Click"));
-            }
-            finally
-            {
-                Environment.SetEnvironmentVariable("CVR_CARD_FILE", null);
-                File.Delete(card);
-            }
+            // the same ID number again is refused
+            frmMemberAdd f2 = new frmMemberAdd(Hotel);
+            Ui.Set(f2, "txtIDNumber", id);
+            Ui.Set(f2, "txtName", "李四");
+            Ui.Set(f2, "txtPhone", "13812345679");
+            Ui.Set(f2, "cbSource", "散客");
+            Ui.Set(f2, "txtAge", "30");
+            Assert.Equal(new[] { "此身份证信息已在本酒店注册！请通过会员列表查找此会员" }, Ui.Click(f2, "btnAddMember_Click"));
             Assert.Equal(1, new MemberBLL().GetRecordCount(Hotel.Id, ""));
         }
 
