@@ -70,12 +70,23 @@ namespace MiriRel.Client
 
         private void btnSave_Click(object sender, EventArgs e)
         {
-            hotel.Name = txtName.Text.Trim();
+            string name = txtName.Text.Trim();
+            if (name == "")
+            {
+                MessageBox.Show("酒店名称不能为空！");
+                return;
+            }
             hotel.Type = cbType.Text;
             hotel.Contract = txtContract.Text.Trim();
             hotel.Tel = txtTel.Text.Trim();
             try
             {
+                if (name != hotel.Name && hotelBLL.Exists(name))
+                {
+                    MessageBox.Show("此酒店名称已存在！");
+                    return;
+                }
+                hotel.Name = name;
                 hotelBLL.Update(hotel);
             }
             catch (Exception ex)

@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using MiriRel.BLL;
@@ -87,7 +88,7 @@ namespace MiriRel.Client
         }
 
         /// <summary>
-        /// 删除选中的酒店及其会员和入住信息
+        /// 删除选中的酒店及其会员、入住信息和帐号
         /// </summary>
         private void btnDelete_Click(object sender, EventArgs e)
         {
@@ -102,7 +103,7 @@ namespace MiriRel.Client
                 MessageBox.Show("不能删除当前酒店！");
                 return;
             }
-            DialogResult dr = MessageBox.Show("确定要删除此酒店及其会员和入住信息？", "系统提示", MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
+            DialogResult dr = MessageBox.Show("确定要删除此酒店及其会员、入住信息和帐号？", "系统提示", MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
             if (dr == DialogResult.No)
             {
                 return;
@@ -112,6 +113,11 @@ namespace MiriRel.Client
                 hotelBLL.Delete(id);
                 new MemberBLL().DeleteHotel(id);
                 new HotelIntoBLL().DeleteHotel(id);
+                AccountBLL accountBLL = new AccountBLL();
+                foreach (DataRow row in accountBLL.GetList(id).Tables[0].Rows)
+                {
+                    accountBLL.Delete(Convert.ToInt32(row["id"]));
+                }
                 MessageBox.Show("删除酒店成功！");
             }
             catch (Exception ex)

@@ -117,6 +117,21 @@ namespace MiriRel.Tests
         }
 
         [Fact]
+        public void HotelEditRefusesEmptyOrTakenName()
+        {
+            HotelModel other = AddHotel();
+            frmHotelEdit f = new frmHotelEdit(Hotel, Admin, other.Id);
+            Ui.Set(f, "txtTel", "999");
+            Ui.Set(f, "txtName", " ");
+            Assert.Equal(new[] { "酒店名称不能为空！" }, Ui.Click(f, "btnSave_Click"));
+            Ui.Set(f, "txtName", Hotel.Name);
+            Assert.Equal(new[] { "此酒店名称已存在！" }, Ui.Click(f, "btnSave_Click"));
+            HotelModel saved = new HotelBLL().GetModel(other.Id);
+            Assert.Equal(new[] { other.Name, "1" }, new[] { saved.Name, saved.Tel });
+            Assert.Equal(1, new HotelBLL().GetListLike("", Hotel.Name).Tables[0].Rows.Count);
+        }
+
+        [Fact]
         public void HotelChangeShowsPickedHotelAndItsRooms()
         {
             HotelModel other = AddHotel();
@@ -145,13 +160,14 @@ namespace MiriRel.Tests
         }
 
         [Fact]
-        public void HotelListDeletesHotelWithMembersAndStaysButNeverTheCurrent()
+        public void HotelListDeletesHotelWithMembersStaysAndAccountsButNeverTheCurrent()
         {
             HotelModel other = AddHotel();
             string id = NewIDNumber();
             new MemberBLL().Add(new MemberModel { Hid = other.Id, Name = "客", Password = "", IDNumber = id, Phone = "13900000000", Sex = "男", Age = 30, Type = "会员", Source = "散客" });
             MemberModel m = new MemberBLL().GetModel(other.Id, id);
             AddStay(other.Id, "X1", m, DateTime.Now, 100);
+            AccountModel desk = AddAccount("酒店前台", other.Id);
 
             frmHotelList f = new frmHotelList(Hotel, Admin);
             DataGridView dv = Ui.Get<DataGridView>(f, "dvHotel");
@@ -159,12 +175,17 @@ namespace MiriRel.Tests
             Ui.Click(f, "btnSearch_Click");
             Assert.Equal(1, dv.Rows.Count);
             Select(dv, "id", other.Id);
-            Assert.Equal(new[] { "确定要删除此酒店及其会员和入住信息？" }, Ui.Click(f, "btnDelete_Click", DialogResult.No));
+            Assert.Equal(new[] { "确定要删除此酒店及其会员、入住信息和帐号？" }, Ui.Click(f, "btnDelete_Click", DialogResult.No));
             Assert.NotNull(new HotelBLL().GetModel(other.Id));
             Assert.Contains("删除酒店成功！", Ui.Click(f, "btnDelete_Click"));
             Assert.Null(new HotelBLL().GetModel(other.Id));
             Assert.Equal(0, new MemberBLL().GetRecordCount(other.Id, ""));
             Assert.Equal(0, new HotelIntoBLL().GetRecordCount(other.Id, ""));
+            Assert.Equal(0, new AccountBLL().GetList(other.Id).Tables[0].Rows.Count);
+            frmLogin login = new frmLogin();
+            Ui.Set(login, "txtAccount", desk.Account);
+            Ui.Set(login, "txtPassword", "pw");
+            Assert.Equal(new[] { "帐号或密码错误！" }, Ui.Click(login, "btnLogin_Click"));
             Assert.Equal(0, dv.Rows.Count);
 
             Ui.Set(f, "txtKey", Hotel.Name);
