@@ -196,7 +196,7 @@ namespace MiriRel.Client
                 Int32 len = 30;
                 CVR.GetPeopleName(ref m_wcPeopleName[0],ref len);
                 byte[] m_wcPeopleIDCode = new byte[30];//编号
-                len = 36;
+                len = 30;
                 CVR.GetPeopleIDCode(ref m_wcPeopleIDCode[0],ref len);
 
                 byte[] samid = new byte[32];

@@ -31,7 +31,7 @@ namespace MiriRel.Client
         {
             btnOpp.Enabled = false;
             decimal num = 0;
-            if (!decimal.TryParse(txtMoney.Text.Trim(), out num))
+            if (!decimal.TryParse(txtMoney.Text.Trim(), out num) || num <= 0)
             {
                 MessageBox.Show("请输入一个有效的整数！");
                 btnOpp.Enabled = true;
@@ -84,6 +84,7 @@ namespace MiriRel.Client
             }
             catch (Exception ex)
             {
+                currentMember.Money -= num;
                 MessageBox.Show("充值失败！" + ex.Message);
                 btnOpp.Enabled = true;
             }

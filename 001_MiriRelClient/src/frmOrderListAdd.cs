@@ -252,6 +252,7 @@ namespace MiriRel.Client
             catch (Exception err)
             {
                 MessageBox.Show("查询会员信息失败！" + err.Message);
+                return false;
             }
             return true;
         }
@@ -278,10 +279,11 @@ namespace MiriRel.Client
             try
             {
                 result = orderListBLL.Add(model);
-                MessageBox.Show("添加预订房间操作成功！");
+                MessageBox.Show(result ? "添加预订房间操作成功！" : "添加预订房间操作失败！");
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show("添加预订房间操作失败！" + ex.Message);
             }
             return result;
         }

@@ -129,13 +129,28 @@ namespace MiriRel.Client
                 }
                 frmMain main = this.Owner as frmMain;
                 RoomControl control = main == null ? null : main.GetRoomControl(oldNum);
+                //保存失败时还原房间（房间对象与房间控件共用）
+                RoomModel old = new RoomModel { num = oldNum, type = currentRoom.type, price = currentRoom.price, memberprice = currentRoom.memberprice, stageprice = currentRoom.stageprice, description = currentRoom.description };
                 currentRoom.num = num;
                 currentRoom.type = cbType.Text.Trim();
                 currentRoom.price = price;
                 currentRoom.memberprice = memberPrice;
                 currentRoom.stageprice = stagePrice;
                 currentRoom.description = txtDescription.Text.Trim();
-                roomBLL.Update(currentRoom);
+                try
+                {
+                    roomBLL.Update(currentRoom);
+                }
+                catch
+                {
+                    currentRoom.num = old.num;
+                    currentRoom.type = old.type;
+                    currentRoom.price = old.price;
+                    currentRoom.memberprice = old.memberprice;
+                    currentRoom.stageprice = old.stageprice;
+                    currentRoom.description = old.description;
+                    throw;
+                }
                 if (num != oldNum)
                 {
                     hotelIntoBLL.UpdateRoomName(currentHotel.Id, oldNum, num);

@@ -377,6 +377,11 @@ namespace MiriRel.Tests
             Assert.Equal("有1个订单未处理", Ui.Get<LinkLabel>(main, "linkOrder").Text);
             Assert.Equal("预订", rc.CurrentRoomModel.status);
             Assert.Equal(phone + guest.Name, Ui.Get<Label>(rc, "labMember").Text);
+
+            // an order the database refuses is said to have failed
+            frmOrderListAdd add = new frmOrderListAdd(Admin, Hotel, rc);
+            PickMember(add, phone);
+            Refused("insert", "orderlist", () => Assert.Equal(new[] { "添加预订房间操作失败！refused" }, Ui.Click(add, "btnSave_Click")));
             main.Hide();
             main.Dispose();
         }

@@ -82,6 +82,10 @@ namespace MiriRel.Tests
             Assert.Contains("会员充值成功！", shown);
             Assert.Equal(50m, new MemberBLL().GetModel(m.ID).Money);
             Assert.Equal(Admin.ID.ToString(), recordAccounts(m));
+            // a deposit the database refuses, then tried again, is credited once
+            Refused("update", "member", () => Assert.Contains("充值失败！refused", Ui.Click(f, "btnOpp_Click")));
+            Ui.Click(f, "btnOpp_Click");
+            Assert.Equal(100m, moneyOf(m));
         }
 
         [Fact]

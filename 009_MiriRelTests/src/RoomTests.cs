@@ -78,6 +78,9 @@ namespace MiriRel.Tests
             Assert.Equal("200.00", Ui.Get<TextBox>(f, "txtPrice").Text);
             Ui.Set(f, "txtNum", "909");
             Ui.Set(f, "txtPrice", "350");
+            // a save the database refuses leaves the board's room as it was, and the retry still moves the stays
+            Refused("update", "room", () => Assert.Equal(new[] { "修改房间信息失败！refused" }, Ui.Click(f, "btnSave_Click")));
+            Assert.Equal(200m, main.GetRoomControl("101").CurrentRoomModel.price);
             Assert.Contains("修改房间信息成功！", Ui.Click(f, "btnSave_Click"));
 
             RoomModel room = new RoomBLL().GetModel(Hotel.Id, "909");

@@ -45,6 +45,14 @@ namespace MiriRel.Tests
             return bll.GetModel(Hotel.Id, id);
         }
 
+        /// <summary>Runs <paramref name="act"/> while the database refuses each <paramref name="change"/> (insert, update) of <paramref name="table"/>.</summary>
+        protected static void Refused(string change, string table, Action act)
+        {
+            DbHelperMySQL.ExecuteSql("create trigger refuse_" + table + " before " + change + " on " + table + " for each row signal sqlstate '45000' set message_text='refused'");
+            try { act(); }
+            finally { DbHelperMySQL.ExecuteSql("drop trigger refuse_" + table); }
+        }
+
         /// <summary>A room added through RoomBLL.</summary>
         protected RoomModel AddRoom(string num, string status = "空房")
         {
