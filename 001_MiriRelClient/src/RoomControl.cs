@@ -185,6 +185,7 @@ namespace MiriRel.Client
         {
             if (roomBLL == null)
                 roomBLL = new RoomBLL();
+            string status = currentModel.status;
             currentModel.status = "空房";
             try
             {
@@ -195,6 +196,7 @@ namespace MiriRel.Client
             }
             catch (Exception ex)
             {
+                currentModel.status = status;
                 MessageBox.Show("设置房间状态失败！" + ex.Message);
             }
             SetRoomType(currentModel.status);
@@ -209,6 +211,7 @@ namespace MiriRel.Client
         {
             if (roomBLL == null)
                 roomBLL = new RoomBLL();
+            string status = currentModel.status;
             currentModel.status = "脏房";
             try
             {
@@ -219,6 +222,7 @@ namespace MiriRel.Client
             }
             catch (Exception ex)
             {
+                currentModel.status = status;
                 MessageBox.Show("设置房间状态失败！" + ex.Message);
             }
             SetRoomType(currentModel.status);
@@ -416,6 +420,7 @@ namespace MiriRel.Client
         {
             if (roomBLL == null)
                 roomBLL = new RoomBLL();
+            string status = currentModel.status;
             currentModel.status = "脏房";
             try
             {
@@ -430,6 +435,7 @@ namespace MiriRel.Client
                 }
                 else
                 {
+                    currentModel.status = status;
                     MessageBox.Show("无法读取入住信息！");
                     return;
                 }
@@ -439,6 +445,7 @@ namespace MiriRel.Client
             }
             catch (Exception ex)
             {
+                currentModel.status = status;
                 MessageBox.Show("退房操作失败！" + ex.Message);
             }
         }

@@ -76,6 +76,11 @@ namespace MiriRel.Client
                 MessageBox.Show("酒店名称不能为空！");
                 return;
             }
+            if (hotel == null)
+            {
+                MessageBox.Show("读取酒店信息失败！");
+                return;
+            }
             hotel.Type = cbType.Text;
             hotel.Contract = txtContract.Text.Trim();
             hotel.Tel = txtTel.Text.Trim();

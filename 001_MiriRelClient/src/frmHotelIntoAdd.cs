@@ -226,6 +226,7 @@ namespace MiriRel.Client
             }
             frmMemberMoneyAdd frm = new frmMemberMoneyAdd(currentAccountModel, memberBLL.GetModel(currentMemberID));
             frm.ShowDialog(this);
+            frm.Dispose();
         }
 
         private void txtMemberKey_Enter(object sender, EventArgs e)

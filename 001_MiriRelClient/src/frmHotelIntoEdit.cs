@@ -115,6 +115,7 @@ namespace MiriRel.Client
             }
             frmMemberMoneyAdd frm = new frmMemberMoneyAdd(currentAccountModel, member);
             frm.ShowDialog(this);
+            frm.Dispose();
         }
 
         /// <summary>

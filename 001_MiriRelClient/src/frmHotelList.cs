@@ -110,7 +110,6 @@ namespace MiriRel.Client
             }
             try
             {
-                hotelBLL.Delete(id);
                 new MemberBLL().DeleteHotel(id);
                 new HotelIntoBLL().DeleteHotel(id);
                 AccountBLL accountBLL = new AccountBLL();
@@ -118,6 +117,7 @@ namespace MiriRel.Client
                 {
                     accountBLL.Delete(Convert.ToInt32(row["id"]));
                 }
+                hotelBLL.Delete(id);    //最后删除酒店：前面失败时酒店还在，可以再删
                 MessageBox.Show("删除酒店成功！");
             }
             catch (Exception ex)

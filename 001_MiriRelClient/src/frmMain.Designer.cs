@@ -295,7 +295,7 @@ namespace MiriRel.Client
             this.tsmiRoomFind,
             this.tsmiRoomShowAll});
             this.tsmiRoom.Name = "tsmiRoom";
-            this.tsmiRoom.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Alt | System.Windows.Forms.Keys.S)));
+            this.tsmiRoom.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Alt | System.Windows.Forms.Keys.R)));
             this.tsmiRoom.Size = new System.Drawing.Size(84, 22);
             this.tsmiRoom.Text = "房间管理(&R)";
             // 

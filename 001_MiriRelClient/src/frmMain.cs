@@ -41,6 +41,7 @@ namespace MiriRel.Client
 
         HotelBLL hotelBLL;
         public string roomNum = "";     //记录要打开哪个房间
+        Label labEnd = new Label();     //房间列表末尾的空标签，只添加这一个
         RoomBLL  roomBLL;
         MemberBLL memberBLL;
 
@@ -393,9 +394,8 @@ namespace MiriRel.Client
             {
                 point.X = 10;
                 point.Y += controlHeight + distance;
-                Label label = new Label();
-                label.Location = point;
-                pMain.Panel2.Controls.Add(label); //添加一个空的包含所有项目
+                labEnd.Location = point;
+                pMain.Panel2.Controls.Add(labEnd); //添加一个空的包含所有项目
 
             }           
         }
@@ -922,6 +922,7 @@ namespace MiriRel.Client
         private void leaveSystem()
         {
             this.Hide();
+            tmOrderList.Stop();     //隐藏的主窗口不再查询订单，登陆时释放
             frmLogin form = new frmLogin();
             form.Show();
         }

@@ -92,6 +92,7 @@ namespace MiriRel.Client
             }
             frmMemberMoneyAdd form = new frmMemberMoneyAdd(currentAccount, currentMember);
             form.ShowDialog(this);
+            form.Dispose();
             try
             {
                 currentMember = memberBLL.GetModel(currentMember.ID);

@@ -157,6 +157,7 @@ namespace MiriRel.Client
             }
             frmMemberMoneyAdd form = new frmMemberMoneyAdd(currentAccount, member);
             form.ShowDialog(this);
+            form.Dispose();
         }
 
         private void btnLock_Click(object sender, EventArgs e)

@@ -49,6 +49,7 @@ namespace MiriRel.Client
             }
             catch (Exception ex)
             {
+                btnSave.Enabled = false;    //未读到已有规则时不保存，免得再添加一条
                 MessageBox.Show("读取积分规则失败！" + ex.Message);
             }
             if (currentConfig == null)
