@@ -89,6 +89,12 @@ namespace MiriRel.Client
             hotelAccount.Password = DESEncrypt.MD5(password);
             hotelAccount.Type = type;
             hotelAccount.Lock = lockMark;
+            //检查帐号是否已被使用（登陆只按帐号和密码查找）
+            if (accountBLL.GetModel(hotelAccount.Account, hotelAccount.Password) != null)
+            {
+                MessageBox.Show("此帐号已被使用，请使用其它帐号！");
+                return;
+            }
             try
             {
                 accountBLL.Add(hotelAccount);

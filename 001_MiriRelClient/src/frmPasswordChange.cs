@@ -66,6 +66,13 @@ namespace MiriRel.Client
             {
                 accountBLL = new AccountBLL();
             }
+            //登陆只按帐号和密码查找：别的酒店的同名帐号已用此密码时不能使用
+            AccountModel other = accountBLL.GetModel(currentAccountModel.Account, DESEncrypt.MD5(password));
+            if (other != null && other.ID != currentAccountModel.ID)
+            {
+                MessageBox.Show("此密码已被使用，请使用其它密码！");
+                return;
+            }
             currentAccountModel.Password = DESEncrypt.MD5(password);
             try
             {
@@ -75,6 +82,7 @@ namespace MiriRel.Client
             }
             catch (Exception ex)
             {
+                currentAccountModel.Password = DESEncrypt.MD5(oldPassword);
                 MessageBox.Show("密码修改失败！" + ex.Message);
             }
         }

@@ -292,6 +292,11 @@ namespace MiriRel.Tests
             Ui.Set(n, "txtPassword", "b2");
             Ui.Set(n, "txtPassword1", "b2");
             Assert.Equal(new[] { "此帐号已存在！" }, Ui.Click(n, "btnSave_Click"));
+            // another hotel's account with the same name and password: the login could not tell them apart
+            Ui.Set(n, "txtAccount", taken.Account);
+            Ui.Set(n, "txtPassword", "pw");
+            Ui.Set(n, "txtPassword1", "pw");
+            Assert.Equal(new[] { "此帐号已被使用，请使用其它帐号！" }, Ui.Click(n, "btnSave_Click"));
         }
 
         [Fact]

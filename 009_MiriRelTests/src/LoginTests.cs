@@ -105,6 +105,13 @@ namespace MiriRel.Tests
             Assert.Equal(new[] { "两次输入的密码不一致！" }, Ui.Click(f, "btnSave_Click"));
             Assert.NotNull(new AccountBLL().GetModel(Admin.Account, DESEncrypt.MD5("pw")));
 
+            // another hotel's account of the same name has this password: the login could not tell them apart
+            new AccountBLL().Add(new AccountModel { Hid = 0, Account = Admin.Account, Password = DESEncrypt.MD5("taken"), Type = "酒店前台", Lock = "解锁" });
+            Ui.Set(f, "txtPassword", "taken");
+            Ui.Set(f, "txtPassword1", "taken");
+            Assert.Equal(new[] { "此密码已被使用，请使用其它密码！" }, Ui.Click(f, "btnSave_Click"));
+
+            Ui.Set(f, "txtPassword", "new");
             Ui.Set(f, "txtPassword1", "new");
             Assert.Equal(new[] { "密码修改成功！" }, Ui.Click(f, "btnSave_Click"));
             Assert.Null(new AccountBLL().GetModel(Admin.Account, DESEncrypt.MD5("pw")));
