@@ -1,3 +1,4 @@
+using System;
 using MiriRel.Common;
 using MiriRel.IDAL;
 
@@ -20,10 +21,16 @@ namespace MiriRel.DALFactory
                 try
                 {
                     objType = System.Reflection.Assembly.Load(AssemblyPath).CreateInstance(ClassNamespace);
+                    if (objType == null)
+                    {
+                        throw new TypeLoadException(ClassNamespace);
+                    }
                     DataCache.SetCache(ClassNamespace, objType);// 写入缓存
                 }
-                catch
-                { }
+                catch (Exception ex)
+                {
+                    throw new Exception("创建数据层对象失败：" + ClassNamespace, ex);
+                }
             }
             return objType;
         }
