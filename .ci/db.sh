@@ -1,6 +1,6 @@
 #!/usr/bin/env bash
 # Starts MariaDB on loopback (if it is not up) and creates the database $1 (default welvivo)
-# with the user welvivo/welvivo and the schema of 004_MiriRelMySqlDAL/schema.sql.
+# with the user welvivo/welvivo and the schema of MiriRel.MySqlDAL/schema.sql.
 set -euo pipefail
 db=${1:-welvivo}
 here=$(cd "$(dirname "$0")/.." && pwd)
@@ -16,4 +16,4 @@ CREATE USER IF NOT EXISTS 'welvivo'@'localhost' IDENTIFIED BY 'welvivo';
 GRANT ALL ON \`$db\`.* TO 'welvivo'@'127.0.0.1';
 GRANT ALL ON \`$db\`.* TO 'welvivo'@'localhost';
 SQL
-mysql -uroot "$db" < "$here/004_MiriRelMySqlDAL/schema.sql"
+mysql -uroot "$db" < "$here/MiriRel.MySqlDAL/schema.sql"
