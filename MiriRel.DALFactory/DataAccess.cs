@@ -123,7 +123,7 @@ namespace MiriRel.DALFactory
 
 
         ///<summary>
-        ///批注
+        ///入住记录
         /// </summary>
         public static IHotelInto CreateIHotelInto()
         {

@@ -8,7 +8,7 @@ namespace MiriRel.Model
 		private int _id;
 		private int _mid;
         private DateTime _oppdate;
-		private decimal oppnum;
+		private decimal _oppnum;
 		private int _aid;
 		public int Id
 		{
@@ -27,8 +27,8 @@ namespace MiriRel.Model
 		}
 		public decimal OppNum
 		{
-			set{ oppnum=value;}
-			get{return oppnum;}
+			set{ _oppnum=value;}
+			get{return _oppnum;}
 		}
 		public int Aid
 		{

@@ -272,7 +272,6 @@ namespace MiriRel.MySqlDAL
 					new MySqlParameter("@id", MySqlDbType.Int32)			};
 			parameters[0].Value = id;
 
-			MiriRel.Model.HotelIntoModel model=new MiriRel.Model.HotelIntoModel();
 			DataSet ds=DbHelperMySQL.Query(strSql.ToString(),parameters);
 			if(ds.Tables[0].Rows.Count>0)
 			{
@@ -304,7 +303,6 @@ namespace MiriRel.MySqlDAL
             parameters[1].Value = roomnum;
             parameters[2].Value = start;
             parameters[3].Value = end;
-            MiriRel.Model.HotelIntoModel model = new MiriRel.Model.HotelIntoModel();
             DataSet ds = DbHelperMySQL.Query(strSql.ToString(), parameters);
             if (ds.Tables[0].Rows.Count > 0)
             {
@@ -336,7 +334,6 @@ namespace MiriRel.MySqlDAL
             parameters[1].Value = roomnum;
             parameters[2].Value = start;
             parameters[3].Value = end;
-            MiriRel.Model.HotelIntoModel model = new MiriRel.Model.HotelIntoModel();
             DataSet ds = DbHelperMySQL.Query(strSql.ToString(), parameters);
             if (ds.Tables[0].Rows.Count > 0)
             {
@@ -369,7 +366,6 @@ namespace MiriRel.MySqlDAL
             parameters[0].Value = hid;
             parameters[1].Value = roomnum;
 
-            MiriRel.Model.HotelIntoModel model = new MiriRel.Model.HotelIntoModel();
             DataSet ds = DbHelperMySQL.Query(strSql.ToString(), parameters);
             if (ds.Tables[0].Rows.Count > 0)
             {
@@ -397,7 +393,6 @@ namespace MiriRel.MySqlDAL
             parameters[0].Value = hid;
             parameters[1].Value = idnumber + "%";
             parameters[2].Value = DateTime.Now;
-            MiriRel.Model.HotelIntoModel model = new MiriRel.Model.HotelIntoModel();
             DataSet ds = DbHelperMySQL.Query(strSql.ToString(), parameters);
             if (ds.Tables[0].Rows.Count > 0)
             {

@@ -235,7 +235,6 @@ namespace MiriRel.MySqlDAL
 			};
             parameters[0].Value = id;
 
-            MemberModel model = new MemberModel();
             DataSet ds = DbHelperMySQL.Query(strSql.ToString(), parameters);
             if (ds.Tables[0].Rows.Count > 0)
             {
@@ -259,7 +258,6 @@ namespace MiriRel.MySqlDAL
             parameters[0].Value = hid;
             parameters[1].Value = idnumber;
 
-            MemberModel model = new MemberModel();
             DataSet ds = DbHelperMySQL.Query(strSql.ToString(), parameters);
             if (ds.Tables[0].Rows.Count > 0)
             {
@@ -283,7 +281,6 @@ namespace MiriRel.MySqlDAL
             parameters[0].Value = hid;
             parameters[1].Value = phone;
 
-            MemberModel model = new MemberModel();
             DataSet ds = DbHelperMySQL.Query(strSql.ToString(), parameters);
             if (ds.Tables[0].Rows.Count > 0)
             {
@@ -307,7 +304,6 @@ namespace MiriRel.MySqlDAL
             parameters[0].Value = hid;
             parameters[1].Value = name;
 
-            MemberModel model = new MemberModel();
             DataSet ds = DbHelperMySQL.Query(strSql.ToString(), parameters);
             if (ds.Tables[0].Rows.Count > 0)
             {
