@@ -80,7 +80,7 @@ namespace MiriRel.Client
                 string[] mids = hotelIntoModel.Mid.Split(';');
                 if (memberBLL == null)
                     memberBLL = new MemberBLL();
-                MemberModel my = null;
+                MemberModel firstMember = null;
                 string names = "";
                 MemberModel memberModel;
                 foreach (string mid in mids)
@@ -88,8 +88,8 @@ namespace MiriRel.Client
                     memberModel = memberBLL.GetModel(currentHotel.Id, mid);
                     if (memberModel != null)
                     {
-                        if (my == null)
-                            my = memberModel;
+                        if (firstMember == null)
+                            firstMember = memberModel;
                         if (names == "")
                             names = memberModel.Name;
                         else
@@ -97,12 +97,12 @@ namespace MiriRel.Client
                     }
                 }
                 labMember.Text = names;
-                if (my != null)
+                if (firstMember != null)
                 {
-                    if (my.Type == "会员")
+                    if (firstMember.Type == "会员")
                         labSource.Text = "会员";
                     else
-                        labSource.Text = my.Source;
+                        labSource.Text = firstMember.Source;
                 }
 
             }
@@ -135,16 +135,16 @@ namespace MiriRel.Client
                 labMember.Text = string.Format("{0}{1}", memberModel.Phone, memberModel.Name);
 
             }
-            SetRoomType(currentModel.status);
+            SetRoomStatus(currentModel.status);
         }
 
         /// <summary>
         /// 设置房间状态
         /// </summary>
-        /// <param name="type"></param>
-        private void SetRoomType(string type)
+        /// <param name="status"></param>
+        private void SetRoomStatus(string status)
         {
-            switch (type)
+            switch (status)
             {
                 case "空房":
                     this.BackgroundImage = Properties.Resources.空房;
@@ -173,7 +173,7 @@ namespace MiriRel.Client
                     this.ContextMenuStrip = cmsEmpty;
                     break;
             }
-            currentModel.status = type;
+            currentModel.status = status;
         }
 
         /// <summary>
@@ -199,7 +199,7 @@ namespace MiriRel.Client
                 currentModel.status = status;
                 MessageBox.Show("设置房间状态失败！" + ex.Message);
             }
-            SetRoomType(currentModel.status);
+            SetRoomStatus(currentModel.status);
         }
 
         /// <summary>
@@ -225,7 +225,7 @@ namespace MiriRel.Client
                 currentModel.status = status;
                 MessageBox.Show("设置房间状态失败！" + ex.Message);
             }
-            SetRoomType(currentModel.status);
+            SetRoomStatus(currentModel.status);
         }
 
         /// <summary>

@@ -24,20 +24,20 @@ namespace MiriRel.Client
         private Label labHotelName;
         private Button btnSave;
 
-        HotelModel currentHotelModle;
+        HotelModel currentHotelModel;
         AccountModel currentAccountModel;
         AccountBLL accountBLL;
         public frmAccountAddNormal(HotelModel hm, AccountModel am)
         {
             InitializeComponent();
             currentAccountModel = am;
-            currentHotelModle = hm;
+            currentHotelModel = hm;
             loadInfo();
         }
         private void loadInfo()
         {
             this.Text = "添加帐号 - " + Config.SoftName + Config.SoftVersion;
-            this.labHotelName.Text = currentHotelModle.Name;
+            this.labHotelName.Text = currentHotelModel.Name;
         }
         private void btnSave_Click(object sender, EventArgs e)
         {
@@ -78,13 +78,13 @@ namespace MiriRel.Client
             {
                 accountBLL = new AccountBLL();
             }
-            if ( accountBLL.Exists(currentHotelModle.Id,account))
+            if ( accountBLL.Exists(currentHotelModel.Id,account))
             {
                 MessageBox.Show("此帐号已存在！");
                 return;
             }
             AccountModel hotelAccount = new AccountModel();
-            hotelAccount.Hid = this.currentHotelModle.Id;
+            hotelAccount.Hid = this.currentHotelModel.Id;
             hotelAccount.Account = account;
             hotelAccount.Password = DESEncrypt.MD5(password);
             hotelAccount.Type = type;

@@ -764,7 +764,7 @@ namespace MiriRel.Client
             this.tsbRoomShowAll.Text = "全部房间";
             this.tsbRoomShowAll.TextAlign = System.Drawing.ContentAlignment.BottomCenter;
             this.tsbRoomShowAll.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
-            this.tsbRoomShowAll.Click += new System.EventHandler(this.tsbRoomAdd_Click);
+            this.tsbRoomShowAll.Click += new System.EventHandler(this.tsbRoomShowAll_Click);
             // 
             // toolStripButton1
             // 

@@ -480,14 +480,14 @@ namespace MiriRel.Client
         /// </summary>
         private void tsmiMemberDeposit_Click(object sender, EventArgs e)
         {
-            showMemberDespositForm();
+            showMemberDepositForm();
         }
         /// <summary>
         /// 系统设置
         /// </summary>
         private void tsmiDepositRule_Click(object sender, EventArgs e)
         {
-            showSysCofnigEditForm();
+            showSysConfigEditForm();
         }
         #endregion
 
@@ -609,7 +609,7 @@ namespace MiriRel.Client
         /// </summary>
         private void tsmiDictionary_Click(object sender, EventArgs e)
         {
-            showHotelTypeFrom();
+            showDictionaryForm();
         }
 
         /// <summary>
@@ -672,7 +672,7 @@ namespace MiriRel.Client
         /// <summary>
         /// 显示全部房间
         /// </summary>
-        private void tsbRoomAdd_Click(object sender, EventArgs e)
+        private void tsbRoomShowAll_Click(object sender, EventArgs e)
         {
             showRoomAll();
         }
@@ -771,7 +771,7 @@ namespace MiriRel.Client
         /// <summary>
         /// 显示充值窗口
         /// </summary>
-        private void showMemberDespositForm()
+        private void showMemberDepositForm()
         {
             frmMemberDeposit form = new frmMemberDeposit(currentHotel,currentAccount);
             form.ShowDialog();
@@ -787,7 +787,7 @@ namespace MiriRel.Client
         /// <summary>
         /// 显示系统设置窗口
         /// </summary>
-        private void showSysCofnigEditForm()
+        private void showSysConfigEditForm()
         {
             frmSysConfig form = new frmSysConfig(currentHotel);
             form.ShowDialog();
@@ -895,7 +895,7 @@ namespace MiriRel.Client
         /// <summary>
         /// 显示字典设置窗体
         /// </summary>
-        private void showHotelTypeFrom()
+        private void showDictionaryForm()
         {
             frmDictionary form = new frmDictionary(currentHotel, currentAccount);
             form.ShowDialog(this);
