@@ -10,7 +10,7 @@ using Xunit;
 namespace MiriRel.Tests
 {
     /// <summary>
-    /// The data jobs of each table through BLL, DataAccess, MySqlDAL and MariaDB, and the rules they rest on.
+    /// The reads and writes of each table through BLL, DataAccess, MySqlDAL and MariaDB, and the rules they rest on.
     /// </summary>
     public class DataTests : TestBase
     {
